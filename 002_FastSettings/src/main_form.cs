@@ -129,6 +129,11 @@ namespace FastSettings
             SetPortrate();
 		}
 
+        static void Main()
+        {
+            Application.Run(new main_form());
+        }
+
         //this proc enable backlight controls
         //when backlight autodetection is not used, switched manual backlight controlling
         private void enable_bkl_controls()
