@@ -182,15 +182,15 @@ namespace FastSettings
         //Multimedia volume set
         private void trackbar_mlt_ValueChanged(object sender, System.EventArgs e)
         {
-            sound_control.set_normal_mode();
             int prev_value=0;
             try
             {
                 prev_value = sound_control.media_volume;
                 // Mute and vibrate are cleared only when the slider differs from the device
-                // volume. Setting the slider to the current volume leaves the buttons alone.
+                // volume. Setting the slider to the current volume leaves them alone.
                 if (prev_value != trackbar_mlt.Value)
                 {
+                    sound_control.set_normal_mode();
                     sound_control.media_volume = trackbar_mlt.Value;
                     mute_bt.BPushed = false;
                     vibrate_bt.BPushed = false;
@@ -205,13 +205,13 @@ namespace FastSettings
         private void trackbar_sphone_ValueChanged(object sender, System.EventArgs e)
         {
             int prev_value = 0;
-            sound_control.set_normal_mode();
 
             try
             {
                 prev_value = sound_control.phone_volume;
                 if (prev_value != trackbar_sphone.Value)
                 {
+                    sound_control.set_normal_mode();
                     sound_control.phone_volume = trackbar_sphone.Value;
                     mute_bt.BPushed = false;
                     vibrate_bt.BPushed = false;
@@ -500,8 +500,8 @@ namespace FastSettings
                 {
                     this.bkl_auto.Visible = false;
                 
-                    // Without backlight controls, the exit button takes row 3 of the right half.
-                    rows = 3; columns = number_of_columns;
+                    // Without backlight controls, the exit button moves up to row 1 of the right half.
+                    rows = 1; columns = number_of_columns;
                     exit_bt.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     exit_bt.Location = new System.Drawing.Point(columns * button_offset + (columns - 1) * button_size + left_size,
                                                                         2*top_offset + button_size + ((rows - 1) * condition));
