@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -32,6 +33,9 @@ static class Device
         dup2(fds[0], 0);
         keys = fds[1];
         dup2(open(log_path, 0x441 /* O_WRONLY | O_CREAT | O_APPEND */, 420), 2);
+        // The display's pointer rests in a corner no window covers: a slider follows a pointer
+        // that moves over it, as it follows a finger on the phone.
+        Cursor.Position = Point.Empty;
     }
 
     public static string Log
