@@ -86,7 +86,7 @@ static void *read_keys(void *unused)
 	pthread_mutex_lock(&lock);
 	reading_keys = 0;
 	pthread_mutex_unlock(&lock);
-	return unused;
+	return NULL;
 }
 
 void *SetWindowsHookEx(int id_hook, HOOKPROC proc, void *instance, uint32_t thread_id)
