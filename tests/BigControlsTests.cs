@@ -129,11 +129,11 @@ public class BigControlsTests : IDisposable
         Bitmap bmp = Paint(button);
         Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(2, 2).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(7, 7).ToArgb());
-        Assert.NotEqual(Color.Black.ToArgb(), bmp.GetPixel(19, 19).ToArgb());
+        Assert.NotEqual(Color.Black.ToArgb(), bmp.GetPixel(19, 10).ToArgb());
 
         button.BPushed = true;
         bmp = Paint(button);
-        Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(19, 19).ToArgb());
+        Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(19, 10).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(14, 14).ToArgb());
 
         button.Image = null;
