@@ -28,7 +28,7 @@ public class BigControlsTests : IDisposable
     }
 
     [Fact]
-    public void Trackbar_tap_and_drag_pick_the_value_from_x_over_equal_cells()
+    public void Trackbar_tap_and_drag_pick_the_value_from_x_over_equal_cells_and_hover_does_not()
     {
         // 100 px wide with a 5 px boundary and OffsetPx 1: 88 usable px, 8 px cells for 0..10.
         var trackbar = OnForm(new big_trackbar());
@@ -41,6 +41,13 @@ public class BigControlsTests : IDisposable
         Assert.Equal(10, trackbar.Value);
         Device.Tap(trackbar, 2, 25);
         Assert.Equal(0, trackbar.Value);
+
+        changes = 0;
+        Device.Send(trackbar, 0x200, 0, 60, 25);
+        Assert.Equal(0, trackbar.Value);
+        Assert.Equal(0, changes);
+        Device.Send(trackbar, 0x200, 1, 60, 25);
+        Assert.Equal(6, trackbar.Value);
     }
 
     [Fact]
@@ -94,16 +101,38 @@ public class BigControlsTests : IDisposable
     }
 
     [Fact]
+    public void Trackbar_resize_lays_out_the_cells_and_the_thumb_again()
+    {
+        var trackbar = OnForm(new big_trackbar { MaxValue = 5, Value = 5 });
+        trackbar.Size = new Size(474, 64);
+        int offset = trackbar.OffsetPx;
+        trackbar.Size = new Size(310, 100);
+        trackbar.Size = new Size(474, 64);
+        Assert.Equal(offset, trackbar.OffsetPx);
+
+        // The thumb fills to the middle of the last cell, centred vertically.
+        trackbar.Size = new Size(300, 100);
+        int left = trackbar.BoundaryWidth + trackbar.OffsetPx;
+        int cell = (300 - 2 * left) / 6;
+        Bitmap bmp = Paint(trackbar);
+        Assert.Equal(trackbar.ThumbColor.ToArgb(), bmp.GetPixel(left + 5 * cell + cell / 2 - 1, 50).ToArgb());
+        Assert.NotEqual(trackbar.ThumbColor.ToArgb(), bmp.GetPixel(left + 5 * cell + cell / 2 + 1, 50).ToArgb());
+        Assert.NotEqual(trackbar.ThumbColor.ToArgb(), bmp.GetPixel(left + 1, 20).ToArgb());
+    }
+
+    [Fact]
     public void Image_button_tap_toggles_BPushed_and_reaches_Click()
     {
         var button = OnForm(new image_button { Size = new Size(100, 50), DisplayText = "Mute" });
-        int clicks = 0;
+        int clicks = 0, downs = 0;
         button.Click += delegate { clicks++; Assert.True(button.BPushed || clicks == 2); };
+        button.MouseDown += delegate { downs++; };
         Device.Tap(button, 10, 10);
         Assert.True(button.BPushed);
         Device.Tap(button, 10, 10);
         Assert.False(button.BPushed);
         Assert.Equal(2, clicks);
+        Assert.Equal(2, downs);
     }
 
     [Fact]
@@ -135,6 +164,8 @@ public class BigControlsTests : IDisposable
         bmp = Paint(button);
         Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(19, 10).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(14, 14).ToArgb());
+        button.Size = new Size(30, 30);
+        Assert.Equal(Color.Black.ToArgb(), Paint(button).GetPixel(29, 10).ToArgb());
 
         button.Image = null;
         button.DisplayText = "";

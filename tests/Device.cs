@@ -33,9 +33,6 @@ static class Device
         dup2(fds[0], 0);
         keys = fds[1];
         dup2(open(log_path, 0x441 /* O_WRONLY | O_CREAT | O_APPEND */, 420), 2);
-        // The display's pointer rests in a corner no window covers: a slider follows a pointer
-        // that moves over it, as it follows a finger on the phone.
-        Cursor.Position = Point.Empty;
     }
 
     public static string Log
@@ -85,10 +82,15 @@ static class Device
     /// <summary>A finger's tap: the window messages of a press and release at x, y.</summary>
     public static void Tap(Control c, int x, int y)
     {
+        Send(c, 0x201, 1, x, y);
+        Send(c, 0x202, 0, x, y);
+    }
+
+    /// <summary>A mouse message at x, y with the pressed buttons (1 for the left one).</summary>
+    public static void Send(Control c, int msg, int buttons, int x, int y)
+    {
         MethodInfo wnd_proc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-        IntPtr at = (IntPtr)((y << 16) | x);
-        wnd_proc.Invoke(c, new object[] { Message.Create(c.Handle, 0x201, (IntPtr)1, at) });
-        wnd_proc.Invoke(c, new object[] { Message.Create(c.Handle, 0x202, IntPtr.Zero, at) });
+        wnd_proc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)buttons, (IntPtr)((y << 16) | x)) });
         Application.DoEvents();
     }
 }

@@ -29,6 +29,7 @@ namespace BigControls
 		int num_pos = 11;
 		int availab_sp_px;
 		int offset_px = 1;
+		int centre_px; // what update_pos_sp last added to offset_px to centre the cells
 		int pos_width;
 		Point pm = new Point(0,0);
 		Bitmap			m_bmpOffscreen; //for double buffering
@@ -60,6 +61,10 @@ namespace BigControls
 				{
 					components.Dispose();
 				}
+				if (m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
+				bound_pen.Dispose();
+				bars_pen.Dispose();
+				thumb_brush.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -80,6 +85,7 @@ namespace BigControls
 			set
 			{
 				bound_color = value;
+				bound_pen.Dispose();
 				bound_pen = new Pen(bound_color, bound_pen_width);
 				Invalidate();
 			}
@@ -91,6 +97,7 @@ namespace BigControls
 			set
 			{
 				bound_pen_width = value;
+				bound_pen.Dispose();
 				bound_pen = new Pen(bound_color, bound_pen_width);
 				update_pos_sp();
 				Invalidate();
@@ -103,6 +110,7 @@ namespace BigControls
 			set
 			{
 				bars_color = value;
+				bars_pen.Dispose();
 				bars_pen = new Pen(bars_color, bars_pen_width);
 				Invalidate();
 			}
@@ -114,6 +122,7 @@ namespace BigControls
 			set
 			{
 				bars_pen_width = value;
+				bars_pen.Dispose();
 				bars_pen = new Pen(bars_color, bars_pen_width);
 				Invalidate();
 			}
@@ -142,6 +151,7 @@ namespace BigControls
 			set
 			{
 				thumb_color = value;
+				thumb_brush.Dispose();
 				thumb_brush = new SolidBrush(thumb_color);
 				Invalidate();
 			}
@@ -171,6 +181,7 @@ namespace BigControls
 			set
 			{
 				offset_px = value;
+				centre_px = 0;
 				update_pos_sp();
 				update_thumb();
 				Invalidate();
@@ -303,6 +314,7 @@ namespace BigControls
 				// cells.
 				offScreenGraph.DrawLine(bars_pen, (pos_width) * (i + 1) + bound_pen_width + offset_px, starty, (pos_width) * (i + 1) + bound_pen_width + offset_px, starty + bars_height);
 			}
+			offScreenGraph.Dispose();
 			//transfer bitmap to gdi
         	e.Graphics.DrawImage(m_bmpOffscreen ,0,0);
 
@@ -328,6 +340,8 @@ namespace BigControls
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
+			// Only a pressed button (a finger on the screen) moves the thumb, not a hovering pointer.
+			if (e.Button == MouseButtons.None) return;
 			int x1 = e.X;
 
 			// p is positions per pixel. Example: 88 px for range 0..10 gives 11/88 = 0.125, so x =
@@ -359,20 +373,28 @@ namespace BigControls
 				m_bmpOffscreen = null;
 			}
 			update_pos_sp();
+			update_thumb();
 		}
 
 		/// <summary>
 		/// Usable width is the control width minus both borders and both offsets, split into
 		/// num_pos equal cells. Leftover pixels over 1 are halved into OffsetPx, whose setter calls
 		/// this method again. Example: width 105, border 5, offset 1 gives 93 px, cell 8, leftover
-		/// 5, so the offset becomes 3, leaving 89 px with leftover 1.
+		/// 5, so the offset becomes 3, leaving 89 px with leftover 1. What the last call added is
+		/// taken back first, so the same size always gives the same cells.
 		/// </summary>
 		protected void update_pos_sp()
 		{
+			offset_px -= centre_px;
+			centre_px = 0;
 			availab_sp_px = this.Size.Width - 2 * bound_pen_width - 2 * offset_px;
 			pos_width = availab_sp_px / num_pos;
 			int tmp = (availab_sp_px - pos_width * num_pos);
-			if (tmp > 1) this.OffsetPx += tmp / 2;
+			if (tmp > 1)
+			{
+				this.OffsetPx += tmp / 2;
+				centre_px = tmp / 2;
+			}
 		}
 	}
 }

@@ -77,6 +77,7 @@ namespace BigControls
 			set
 			{
 				text_color = value;
+				text_brush.Dispose();
 				text_brush = new SolidBrush(text_color);
 				Invalidate();
 			}
@@ -119,9 +120,10 @@ namespace BigControls
 		private Brush text_brush = new SolidBrush(Color.Black);
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			// Created once, at the client size of the first paint. Later paints reuse this bitmap.
-			if (m_bmpOffscreen == null)
+			// Made at the client size of the first paint, and again whenever that size changes.
+			if (m_bmpOffscreen == null || m_bmpOffscreen.Size != this.ClientSize)
 			{
+				if (m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
 				m_bmpOffscreen = new System.Drawing.Bitmap(this.ClientSize.Width, this.ClientSize.Height);
 			}
 
@@ -136,6 +138,7 @@ namespace BigControls
 			else
 				brush = new SolidBrush(Color.LightGray);
 			g.FillRectangle(brush, this.ClientRectangle);
+			brush.Dispose();
 
 			int xpos, ypos;
 			if (image != null)
@@ -172,8 +175,9 @@ namespace BigControls
 				// bottom edges inside. At 20x20 the border spans pixels 0 to 19.
 				bound.Width--;
 				bound.Height--;
-				g.DrawRectangle(new Pen(Color.Black), bound);
+				g.DrawRectangle(Pens.Black, bound);
 			}
+			g.Dispose();
 
 			e.Graphics.DrawImage(m_bmpOffscreen, 0, 0);
 
@@ -190,6 +194,7 @@ namespace BigControls
 
 		protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
 			// Any mouse button toggles the state. No callback runs here.
 			if (bPushed)
 				bPushed = false;
@@ -200,8 +205,8 @@ namespace BigControls
 
 		private Color BackgroundImageColor(Image image)
 		{
-			Bitmap bmp = new Bitmap(image);
-			return bmp.GetPixel(0, 0);
+			using (Bitmap bmp = new Bitmap(image))
+				return bmp.GetPixel(0, 0);
 		}
 
 		/// <summary>
