@@ -374,7 +374,7 @@ namespace FastSettings
 
             // This is the vertical pitch of one row of icon plus slider: 2*10 + 70 + 100 = 190
             // with the defaults.
-            int condition = 2 * top_offset + button_size + trackbr_height;
+            int row_pitch = 2 * top_offset + button_size + trackbr_height;
 
                 //multimedia volume trackbar
                 rows = 1; columns = 1;
@@ -383,20 +383,20 @@ namespace FastSettings
                 //init sound icon
                 sound_mlt_pb.Size = new System.Drawing.Size(button_size, button_size);
                 sound_mlt_pb.Location = new System.Drawing.Point(columns * button_offset,
-                                                                    top_offset + ((rows - 1) * condition));
+                                                                    top_offset + ((rows - 1) * row_pitch));
                 sound_mlt_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_mlt.Size = new System.Drawing.Size(left_col, label_height);
                 label_mlt.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 label_mlt.Text = "Multimedia:" + trackbar_mlt.Value.ToString();
 
                 // init trackbar
                 trackbar_mlt.Size = new System.Drawing.Size(left_size - left_offset*2, trackbr_height);
                 trackbar_mlt.Location = new System.Drawing.Point(left_offset ,
-                    top_offset + button_size + (rows - 1) * condition);
+                    top_offset + button_size + (rows - 1) * row_pitch);
                 // The thumb is kept 10 px shorter than the bar.
                 trackbar_mlt.ThumbHeight = trackbr_height - 10;
                 trackbar_mlt.Enabled = true;
@@ -408,20 +408,20 @@ namespace FastSettings
                 //init sound icon
                 sound_phone_pb.Size = new System.Drawing.Size(button_size, button_size);
                 sound_phone_pb.Location = new System.Drawing.Point(columns *  button_offset,
-                    top_offset + ((rows - 1) * condition));
+                    top_offset + ((rows - 1) * row_pitch));
                 sound_phone_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_sphone.Size = new System.Drawing.Size(left_col, label_height);
                 label_sphone.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 label_sphone.Text = "Phone:" + trackbar_sphone.Value.ToString();
 
                 // init trackbar
                 trackbar_sphone.Size = new System.Drawing.Size(left_size - left_offset*2, trackbr_height);
                 trackbar_sphone.Location = new System.Drawing.Point(left_offset ,
-                    2 * top_offset + button_size + (rows - 1) * condition);
+                    2 * top_offset + button_size + (rows - 1) * row_pitch);
                 trackbar_sphone.ThumbHeight = trackbr_height - 10;
                 trackbar_sphone.Enabled = true;
                 
@@ -435,20 +435,20 @@ namespace FastSettings
                 //init sound icon Battery
                 bkl_bat_pb.Size = new System.Drawing.Size(button_size, button_size);
                 bkl_bat_pb.Location = new System.Drawing.Point(columns * button_offset + left_size,
-                                                                                        top_offset + ((rows - 1) * condition));
+                                                                                        top_offset + ((rows - 1) * row_pitch));
                 bkl_bat_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_bat.Size = new System.Drawing.Size(left_col, label_height);
                 label_bat.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size + left_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 label_bat.Text = "Backlight:" + trackbar_bat.Value.ToString();
 
                 // init trackbar bat
                 trackbar_bat.Size = new System.Drawing.Size(left_size - left_offset*2, trackbr_height);
                 trackbar_bat.Location = new System.Drawing.Point(left_offset + left_size ,
-                    top_offset + button_size + (rows - 1) * condition);
+                    top_offset + button_size + (rows - 1) * row_pitch);
                 trackbar_bat.ThumbHeight = trackbr_height - 10;
                 trackbar_bat.Enabled = true;
             }
@@ -466,13 +466,13 @@ namespace FastSettings
                 
                 vibrate_bt.Size = new System.Drawing.Size(big_button_size, big_button_size / 2);
                 vibrate_bt.Location = new System.Drawing.Point( button_offset + left_size,
-                                                                    ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                    ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 
                 columns = number_of_columns;
                 
                 mute_bt.Size = new System.Drawing.Size(big_button_size, big_button_size / 2);
                 mute_bt.Location = new System.Drawing.Point(columns * button_offset + (columns - 1) * button_size + left_size,
-                                                                    ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                    ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
 
                 //place bkl_auto, exit buttons
                 
@@ -482,7 +482,7 @@ namespace FastSettings
                 
                     bkl_auto.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     bkl_auto.Location = new System.Drawing.Point(columns * button_offset + left_size,
-                                                                        2*top_offset + button_size + ((rows - 1) * condition));
+                                                                        2*top_offset + button_size + ((rows - 1) * row_pitch));
                     // The Auto button state comes from the device each time the layout runs.
                     if (back_light.lightdetection == 1)
                     {
@@ -494,7 +494,7 @@ namespace FastSettings
                 
                     exit_bt.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     exit_bt.Location = new System.Drawing.Point(columns * button_offset + (columns - 1) * button_size + left_size,
-                                                                        2*top_offset + button_size + ((rows - 1) * condition));
+                                                                        2*top_offset + button_size + ((rows - 1) * row_pitch));
                 }
                 else
                 {
@@ -504,7 +504,7 @@ namespace FastSettings
                     rows = 1; columns = number_of_columns;
                     exit_bt.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     exit_bt.Location = new System.Drawing.Point(columns * button_offset + (columns - 1) * button_size + left_size,
-                                                                        2*top_offset + button_size + ((rows - 1) * condition));
+                                                                        2*top_offset + button_size + ((rows - 1) * row_pitch));
 
                 }
                 Invalidate();
@@ -543,27 +543,27 @@ namespace FastSettings
             left_col = left_size - button_size - button_offset;
 
 
-            int condition = 2 * top_offset + button_size + trackbr_height;
+            int row_pitch = 2 * top_offset + button_size + trackbr_height;
             //multimedia volume trackbar
                 rows = 1; columns = 1;
                 trackbar_mlt.Value = sound_control.media_volume;
 
                 sound_mlt_pb.Size = new System.Drawing.Size(button_size, button_size);
                 sound_mlt_pb.Location = new System.Drawing.Point(columns*button_offset,
-                    top_offset + ((rows - 1) * condition));
+                    top_offset + ((rows - 1) * row_pitch));
                 sound_mlt_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_mlt.Size = new System.Drawing.Size(left_col, label_height);
                 label_mlt.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 label_mlt.Text = "Multimedia volume:" + trackbar_mlt.Value.ToString();
 
                 // init trackbar
                 trackbar_mlt.Size = new System.Drawing.Size(this.Size.Width - left_offset*2, trackbr_height);
                 trackbar_mlt.Location = new System.Drawing.Point(left_offset ,
-                    top_offset + button_size + (rows - 1) * condition);
+                    top_offset + button_size + (rows - 1) * row_pitch);
                 trackbar_mlt.ThumbHeight = trackbr_height - 10;
                 trackbar_mlt.Enabled = true;
                 //phone volume initialization
@@ -572,33 +572,33 @@ namespace FastSettings
 
                 sound_phone_pb.Size = new System.Drawing.Size(button_size, button_size);
                 sound_phone_pb.Location = new System.Drawing.Point(columns *  button_offset,
-                    top_offset + ((rows - 1) * condition));
+                    top_offset + ((rows - 1) * row_pitch));
                 sound_phone_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_sphone.Size = new System.Drawing.Size(left_col, label_height);
                 label_sphone.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition));
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch));
                 label_sphone.Text = "Phone volume:" + trackbar_sphone.Value.ToString();
 
                 // init trackbar
                 trackbar_sphone.Size = new System.Drawing.Size(this.Size.Width - left_offset*2, trackbr_height);
                 trackbar_sphone.Location = new System.Drawing.Point(left_offset ,
-                    2 * top_offset + button_size + (rows - 1) * condition);
+                    2 * top_offset + button_size + (rows - 1) * row_pitch);
                 trackbar_sphone.ThumbHeight = trackbr_height - 10;
                 trackbar_sphone.Enabled = true;
                 //place vibrate and mute controls
                 rows = 3; columns = 1;
                 vibrate_bt.Size = new System.Drawing.Size(big_button_size, big_button_size / 2);
                 vibrate_bt.Location = new System.Drawing.Point( button_offset,
-                                                                    top_offset + ((rows - 1) * condition));
+                                                                    top_offset + ((rows - 1) * row_pitch));
                 columns = 4;
                 mute_bt.Size = new System.Drawing.Size(big_button_size, big_button_size / 2);
                 // This uses big_button_size rather than button_size: 4*16 + 3*100 = 364, so the
                 // 100 px button ends at 464 on a 480 px wide form.
                 mute_bt.Location = new System.Drawing.Point(columns * button_offset + (columns-1) * big_button_size,
-                                                                    top_offset + ((rows - 1) * condition));
+                                                                    top_offset + ((rows - 1) * row_pitch));
            //initialize backlight controller
             if (activate_backlight)
             {
@@ -609,14 +609,14 @@ namespace FastSettings
                 //init sound icon Battery
                 bkl_bat_pb.Size = new System.Drawing.Size(button_size, button_size);
                 bkl_bat_pb.Location = new System.Drawing.Point(columns * button_offset,
-                                                                                        top_offset + ((rows - 1) * condition)+ top_offset + big_button_size / 2);
+                                                                                        top_offset + ((rows - 1) * row_pitch)+ top_offset + big_button_size / 2);
                 bkl_bat_pb.Enabled = false;
 
                 //init label
                 columns = 2;
                 label_bat.Size = new System.Drawing.Size(left_col, label_height);
                 label_bat.Location = new System.Drawing.Point((columns - 1) * button_offset + (columns - 1) * button_size,
-                                                                   ((button_size - label_height) / 2) + ((rows - 1) * condition)+ top_offset + big_button_size / 2 );
+                                                                   ((button_size - label_height) / 2) + ((rows - 1) * row_pitch)+ top_offset + big_button_size / 2 );
                 label_bat.Text = "Backlight on battery:" + trackbar_bat.Value.ToString();
 
                 // init trackbar bat
@@ -624,14 +624,14 @@ namespace FastSettings
                 rows =3; columns = 2;
                 trackbar_bat.Size = new System.Drawing.Size(this.Size.Width - left_offset*2, trackbr_height);
                 trackbar_bat.Location = new System.Drawing.Point(left_offset  ,
-                    2 * top_offset + (columns-1) * button_size + (rows - 1) * condition+ top_offset + big_button_size / 2);
+                    2 * top_offset + (columns-1) * button_size + (rows - 1) * row_pitch+ top_offset + big_button_size / 2);
                 trackbar_bat.ThumbHeight = trackbr_height - 10;
                 trackbar_bat.Enabled = true;
                 //Backlight detector button
                 columns = 1; rows = 4;
                 bkl_auto.Size = new System.Drawing.Size(big_button_size, big_button_size);
                 bkl_auto.Location = new System.Drawing.Point(columns * button_offset,
-                                                                    top_offset + ((rows - 1) * condition) + top_offset + big_button_size/2);
+                                                                    top_offset + ((rows - 1) * row_pitch) + top_offset + big_button_size/2);
                 if (back_light.lightdetection == 1)
                 {
                     bkl_auto.BPushed = true;
@@ -653,7 +653,7 @@ namespace FastSettings
                     columns = 4; rows = 4;
                     exit_bt.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     exit_bt.Location = new System.Drawing.Point(columns * button_offset + (columns - 1) * big_button_size, 
-                        top_offset + ((rows - 1) * condition) + top_offset + big_button_size/2 );
+                        top_offset + ((rows - 1) * row_pitch) + top_offset + big_button_size/2 );
                 }
                 else
                 {
@@ -662,7 +662,7 @@ namespace FastSettings
                     columns = 4; rows = 3;
                     exit_bt.Size = new System.Drawing.Size(big_button_size, big_button_size);
                     exit_bt.Location = new System.Drawing.Point(columns*button_offset + (columns - 1) * big_button_size,
-                        top_offset + ((rows - 1) * condition) + top_offset + big_button_size/2);
+                        top_offset + ((rows - 1) * row_pitch) + top_offset + big_button_size/2);
 
                 }
                 Invalidate();
