@@ -307,8 +307,8 @@ namespace BigControls
 			{
 				offScreenGraph.FillRectangle(thumb_brush, thumb_rect);
 			}
-			// The loop index runs from zero over cell indices, not over values.
-			for (int i = min_value - min_value; i <= (max_value - min_value - 1); i++)
+			// The loop runs over cell indices, not over values.
+			for (int i = 0; i <= (max_value - min_value - 1); i++)
 			{
 				// Tick i+1 sits on the right edge of cell i, so max-min ticks divide the num_pos
 				// cells.
@@ -344,10 +344,10 @@ namespace BigControls
 			if (e.Button == MouseButtons.None) return;
 			int x1 = e.X;
 
-			// p is positions per pixel. Example: 88 px for range 0..10 gives 11/88 = 0.125, so x =
-			// 46 with a left edge of 6 selects 40 * 0.125 = 5.
-			float p = ((float)(max_value - min_value) + 1) / (float)availab_sp_px;
-			this.Value = (int)((x1 - (bound_pen_width + offset_px)) * p + min_value);
+			// Example: 88 px for range 0..10 gives 11/88 = 0.125 positions per pixel, so x = 46
+			// with a left edge of 6 selects 40 * 0.125 = 5.
+			float positions_per_px = ((float)(max_value - min_value) + 1) / availab_sp_px;
+			this.Value = (int)((x1 - (bound_pen_width + offset_px)) * positions_per_px + min_value);
 
 			if (x1 > (availab_sp_px + bound_pen_width + offset_px))
 			{
@@ -389,11 +389,11 @@ namespace BigControls
 			centre_px = 0;
 			availab_sp_px = this.Size.Width - 2 * bound_pen_width - 2 * offset_px;
 			pos_width = availab_sp_px / num_pos;
-			int tmp = (availab_sp_px - pos_width * num_pos);
-			if (tmp > 1)
+			int leftover_px = (availab_sp_px - pos_width * num_pos);
+			if (leftover_px > 1)
 			{
-				this.OffsetPx += tmp / 2;
-				centre_px = tmp / 2;
+				this.OffsetPx += leftover_px / 2;
+				centre_px = leftover_px / 2;
 			}
 		}
 	}

@@ -165,7 +165,7 @@ namespace BigControls
 				StringFormat sf = new StringFormat();
 				sf.Alignment = StringAlignment.Center;
 				sf.LineAlignment = StringAlignment.Center;
-				g.DrawString(this.DisplayText, this.Font, text_brush, (RectangleF)this.ClientRectangle, sf);
+				g.DrawString(this.DisplayText, this.Font, text_brush, this.ClientRectangle, sf);
 			}
 
 			if (bPushed)
